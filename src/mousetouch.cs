@@ -169,9 +169,9 @@ public class mousetouch : MonoBehaviour
     void Update()
     {
         if (Input.GetMouseButtonDown(0)){
-            Ray t = Camera.main.ScreenPointToRay(Input.mousePosition);
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
-            if (Physics.Raycast(t, out hit)){
+            if (Physics.Raycast(ray, out hit)){
                 // The others are hidden before this planet's leader and resource are shown, so
                 // only the chosen planet stays visible. Then the camera moves and the four phrases
                 // are offered.
