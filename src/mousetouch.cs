@@ -211,15 +211,15 @@ public class mousetouch : MonoBehaviour
         }
     }
     /// <summary>
-    /// Hides the leader and resource of every planet except str. Any other name, such as "Home",
+    /// Hides the leader and resource of every planet except world. Any other name, such as "Home",
     /// hides all five.
     /// </summary>
-    public void setOthersInactive(string str) {
-        if (str != "Water") {waterChar.gameObject.SetActive(false); waterResource.gameObject.SetActive(false);}
-        if (str != "Earth") {earthChar.gameObject.SetActive(false); earthResource.gameObject.SetActive(false);}
-        if (str != "Fire") {fireChar.gameObject.SetActive(false); fireResource.gameObject.SetActive(false);}
-        if (str != "Iron") {ironChar.gameObject.SetActive(false); ironResource.gameObject.SetActive(false);}
-        if (str != "Wood") {woodChar.gameObject.SetActive(false); woodResource.gameObject.SetActive(false);}
+    public void setOthersInactive(string world) {
+        if (world != "Water") {waterChar.gameObject.SetActive(false); waterResource.gameObject.SetActive(false);}
+        if (world != "Earth") {earthChar.gameObject.SetActive(false); earthResource.gameObject.SetActive(false);}
+        if (world != "Fire") {fireChar.gameObject.SetActive(false); fireResource.gameObject.SetActive(false);}
+        if (world != "Iron") {ironChar.gameObject.SetActive(false); ironResource.gameObject.SetActive(false);}
+        if (world != "Wood") {woodChar.gameObject.SetActive(false); woodResource.gameObject.SetActive(false);}
     }
 
     /// <summary>
