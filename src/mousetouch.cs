@@ -315,8 +315,7 @@ public class mousetouch : MonoBehaviour
     }
 
     public void moveCamPos (float x, float y, float z){
-        Vector3 vec3 = new Vector3 (x, y, z);
-        sceneCam.transform.position = vec3;
+        sceneCam.transform.position = new Vector3 (x, y, z);
     }
 
     /// <summary>
