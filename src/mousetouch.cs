@@ -410,13 +410,12 @@ public class mousetouch : MonoBehaviour
             "I think I’ll describe this with rhyme. It looks like you pulled it off this time. They found your boring music so sublime and fell for your stupid pantomime.",
         };
 
-        // Next(0, 3) returns 0, 1 or 2, one index for each of the three lines. Adding a line to an
-        // array also needs a larger upper bound.
-        if (world == "Water") { return waterRes[rand.Next(0, 3)]; }
-        else if (world == "Wood") { return woodRes[rand.Next(0, 3)]; }
-        else if (world == "Iron") { return ironRes[rand.Next(0, 3)]; }
-        else if (world == "Fire") { return fireRes[rand.Next(0, 3)]; }
-        else if (world == "Earth") { return earthRes[rand.Next(0, 3)]; }
+        // Next(0, Length) returns one index for each line of the array.
+        if (world == "Water") { return waterRes[rand.Next(0, waterRes.Length)]; }
+        else if (world == "Wood") { return woodRes[rand.Next(0, woodRes.Length)]; }
+        else if (world == "Iron") { return ironRes[rand.Next(0, ironRes.Length)]; }
+        else if (world == "Fire") { return fireRes[rand.Next(0, fireRes.Length)]; }
+        else if (world == "Earth") { return earthRes[rand.Next(0, earthRes.Length)]; }
 
         // Reached for "Home" or any name outside the five planets.
         return "Good Job";
@@ -451,11 +450,11 @@ public class mousetouch : MonoBehaviour
         };
 
         // Picks a reply the same way as getPosResponse, one of three lines per planet.
-        if (world == "Water") { return waterRes[rand.Next(0, 3)]; }
-        else if (world == "Wood") { return woodRes[rand.Next(0, 3)]; }
-        else if (world == "Iron") { return ironRes[rand.Next(0, 3)]; }
-        else if (world == "Fire") { return fireRes[rand.Next(0, 3)]; }
-        else if (world == "Earth") { return earthRes[rand.Next(0, 3)]; }
+        if (world == "Water") { return waterRes[rand.Next(0, waterRes.Length)]; }
+        else if (world == "Wood") { return woodRes[rand.Next(0, woodRes.Length)]; }
+        else if (world == "Iron") { return ironRes[rand.Next(0, ironRes.Length)]; }
+        else if (world == "Fire") { return fireRes[rand.Next(0, fireRes.Length)]; }
+        else if (world == "Earth") { return earthRes[rand.Next(0, earthRes.Length)]; }
 
         // Reached for "Home" or unknown names and returns the same text as the positive fallback.
         return "Good Job";
